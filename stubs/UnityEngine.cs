@@ -1,0 +1,17 @@
+// Stand-in for the Unity engine: only the members AdsManager uses.
+using System.Collections.Generic;
+
+namespace UnityEngine {
+    public class MonoBehaviour {
+        // Each Invoke call, for the host to make when its time comes.
+        public readonly List<(string method, float time)> invoked = new List<(string, float)>();
+
+        public void Invoke(string methodName, float time) {
+            invoked.Add((methodName, time));
+        }
+    }
+}
+
+namespace UnityEngine.UI { }
+
+namespace UnityEngine.SceneManagement { }
