@@ -19,6 +19,8 @@ public class AdsManager : MonoBehaviour {
     public string adMobBannerID = "ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX";
     public string adMobInterstitialID = "ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX";
 
+    private InterstitialAd interstitial;
+
     void Start() {
         // Cache an interstitial ad at Game start
         Chartboost.cacheInterstitial(CBLocation.Default);
@@ -60,16 +62,13 @@ public class AdsManager : MonoBehaviour {
     private void RequestInterstitial() {
         string adUnitId = adMobInterstitialID;
 
-        // The first call only loads an ad; each later call builds a new, unloaded InterstitialAd
-        // and calls Show on that object.
+        // The first call loads an ad into the interstitial field; each later call shows that ad.
         if (!boolInterstial) {
             boolInterstial = true;
-            InterstitialAd interstitial = new InterstitialAd(adUnitId);
+            interstitial = new InterstitialAd(adUnitId);
             AdRequest request = new GoogleMobileAds.Api.AdRequest.Builder().Build();
             interstitial.LoadAd(request);
         } else {
-            InterstitialAd interstitial = new InterstitialAd(adUnitId);
-            AdRequest request = new GoogleMobileAds.Api.AdRequest.Builder().Build();
             interstitial.Show();
         }
 

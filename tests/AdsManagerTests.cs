@@ -27,6 +27,13 @@ public class AdsManagerTests {
     }
 
     [Fact]
+    public void ShowAdMobIntertitialLoadsFirstThenShowsThatAd() {
+        ads.showAdMobIntertitial();
+        ads.showAdMobIntertitial();
+        Assert.Equal("AdMob interstitial i: loaded|AdMob interstitial i: shown|", output.ToString());
+    }
+
+    [Fact]
     public void ChartboostShowsTheCachedAdElseCachesOneFirst() {
         Chartboost.cacheInterstitial(CBLocation.Default);
         ads.showChartboostInterstitial();
