@@ -13,7 +13,7 @@ public class AdsManagerTests {
     }
 
     [Fact]
-    public void StartCachesAndLoadsAdsAndShowsChartboostThreeSecondsLater() {
+    public void StartCachesAndLoadsAdsAndSchedulesChartboostIn3Seconds() {
         typeof(AdsManager).GetMethod("Start", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ads, null);
         Assert.Equal(("showChartboostInterstitial", 3f), Assert.Single(ads.invoked));
         Assert.Equal("Chartboost interstitial Default: cached|AdMob banner b (Banner, Top): loaded|"
