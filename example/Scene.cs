@@ -1,13 +1,17 @@
-// Plays the engine for one scene: Start, each Invoke when due, then the methods named in args.
+// Plays the engine: Start, each Invoke when due, the methods named in args, then OnDestroy.
 using System.Reflection;
 using System.Threading;
 
 var ads = new AdsManager();
-typeof(AdsManager).GetMethod("Start", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ads, null);
-foreach (var call in ads.invoked) {
-    Thread.Sleep((int)(call.time * 1000));
-    typeof(AdsManager).GetMethod(call.method).Invoke(ads, null);
+void call(string method) {
+    typeof(AdsManager).GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(ads, null);
+}
+call("Start");
+foreach (var invoke in ads.invoked) {
+    Thread.Sleep((int)(invoke.time * 1000));
+    call(invoke.method);
 }
 foreach (var name in args) {
-    typeof(AdsManager).GetMethod(name).Invoke(ads, null);
+    call(name);
 }
+call("OnDestroy");

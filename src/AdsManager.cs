@@ -20,6 +20,7 @@ public class AdsManager : MonoBehaviour {
     public string adMobInterstitialID = "ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX";
 
     private InterstitialAd interstitial;
+    private BannerView bannerView;
 
     void Start() {
         // Cache an interstitial ad at Game start
@@ -51,8 +52,9 @@ public class AdsManager : MonoBehaviour {
 
         string adUnitId = adMobBannerID;
 
+        bannerView?.Destroy();
         // Create a 320x50 banner at the top of the screen.
-        BannerView bannerView = new BannerView(adUnitId, AdSize.Banner, AdPosition.Top);
+        bannerView = new BannerView(adUnitId, AdSize.Banner, AdPosition.Top);
         // Create an empty ad request.
         AdRequest request = new AdRequest.Builder().Build();
         // Load the banner with the request.
@@ -95,5 +97,10 @@ public class AdsManager : MonoBehaviour {
 
     void Update() {
 
+    }
+
+    void OnDestroy() {
+        bannerView?.Destroy();
+        interstitial?.Destroy();
     }
 }

@@ -14,29 +14,27 @@ namespace GoogleMobileAds.Api {
         }
     }
 
-    public class BannerView {
-        readonly string ad;
-
-        public BannerView(string adUnitId, AdSize size, AdPosition position) {
-            ad = "AdMob banner " + adUnitId + " (" + size + ", " + position + ")";
-        }
-
-        public void LoadAd(AdRequest request) {
-            Console.WriteLine(ad + ": loaded");
-        }
-    }
-
-    public class InterstitialAd {
-        readonly string ad;
-        bool loaded;
-
-        public InterstitialAd(string adUnitId) {
-            ad = "AdMob interstitial " + adUnitId;
-        }
+    public class Ad {
+        protected string ad;
+        protected bool loaded;
 
         public void LoadAd(AdRequest request) {
             loaded = true;
             Console.WriteLine(ad + ": loaded");
+        }
+
+        public void Destroy() { Console.WriteLine(ad + ": destroyed"); }
+    }
+
+    public class BannerView : Ad {
+        public BannerView(string adUnitId, AdSize size, AdPosition position) {
+            ad = "AdMob banner " + adUnitId + " (" + size + ", " + position + ")";
+        }
+    }
+
+    public class InterstitialAd : Ad {
+        public InterstitialAd(string adUnitId) {
+            ad = "AdMob interstitial " + adUnitId;
         }
 
         public void Show() {

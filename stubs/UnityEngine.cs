@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 namespace UnityEngine {
     public class MonoBehaviour {
-        // Each Invoke call, for the host to make when its time comes.
         public readonly List<(string method, float time)> invoked = new List<(string, float)>();
 
         public void Invoke(string methodName, float time) {

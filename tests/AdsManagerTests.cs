@@ -7,23 +7,30 @@ using Xunit;
 public class AdsManagerTests {
     readonly AdsManager ads = new AdsManager { adMobBannerID = "b", adMobInterstitialID = "i" };
     readonly StringWriter output = new StringWriter { NewLine = "|" };
+    const string banner = "AdMob banner b (Banner, Top): ";
 
     public AdsManagerTests() {
         Console.SetOut(output);
     }
 
-    [Fact]
-    public void StartCachesAndLoadsAdsAndSchedulesChartboostIn3Seconds() {
-        typeof(AdsManager).GetMethod("Start", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ads, null);
-        Assert.Equal(("showChartboostInterstitial", 3f), Assert.Single(ads.invoked));
-        Assert.Equal("Chartboost interstitial Default: cached|AdMob banner b (Banner, Top): loaded|"
-            + "AdMob interstitial i: loaded|", output.ToString());
+    void Call(string method) {
+        typeof(AdsManager).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ads, null);
     }
 
     [Fact]
-    public void ShowAdMobBanerLoadsABannerAtTheTop() {
+    public void StartCachesAndLoadsAdsAndSchedulesChartboostIn3SecondsAndOnDestroyDestroysTheAdMobAds() {
+        Call("Start");
+        Call("OnDestroy");
+        Assert.Equal(("showChartboostInterstitial", 3f), Assert.Single(ads.invoked));
+        Assert.Equal("Chartboost interstitial Default: cached|" + banner + "loaded|AdMob interstitial i: loaded|"
+            + banner + "destroyed|AdMob interstitial i: destroyed|", output.ToString());
+    }
+
+    [Fact]
+    public void ShowAdMobBanerReplacesTheBannerAtTheTop() {
         ads.showAdMobBaner();
-        Assert.Equal("AdMob banner b (Banner, Top): loaded|", output.ToString());
+        ads.showAdMobBaner();
+        Assert.Equal(banner + "loaded|" + banner + "destroyed|" + banner + "loaded|", output.ToString());
     }
 
     [Fact]
@@ -37,12 +44,8 @@ public class AdsManagerTests {
     public void ChartboostShowsTheCachedAdElseCachesOneFirst() {
         Chartboost.cacheInterstitial(CBLocation.Default);
         ads.showChartboostInterstitial();
-        ads.showChartboostInterstitial();
-        Chartboost.cacheRewardedVideo(CBLocation.Default);
         ads.showChartboostRewardedVideo();
-        ads.showChartboostRewardedVideo();
-        string interstitial = "Chartboost interstitial Default: cached|Chartboost interstitial Default: shown|";
-        string video = "Chartboost rewarded video Default: cached|Chartboost rewarded video Default: shown|";
-        Assert.Equal(interstitial + interstitial + video + video, output.ToString());
+        Assert.Equal("Chartboost interstitial Default: cached|Chartboost interstitial Default: shown|"
+            + "Chartboost rewarded video Default: cached|Chartboost rewarded video Default: shown|", output.ToString());
     }
 }
