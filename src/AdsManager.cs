@@ -1,7 +1,6 @@
 using UnityEngine;
 
 using ChartboostSDK;
-using UnityEngine;
 using UnityEngine.UI;
 using GoogleMobileAds;
 using GoogleMobileAds.Api;
